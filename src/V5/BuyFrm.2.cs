@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 
 using ComponentFactory.Krypton.Toolkit;
-using CustomTab;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace V5

@@ -6,6 +6,11 @@ namespace V5
 {
     public partial class SaleFrm : Form
     {
+        /// <summary>
+        /// Raised by OnRefreshData.
+        /// </summary>
+        public event EventHandler ax;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OnRefreshData()
         {

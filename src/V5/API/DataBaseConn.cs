@@ -568,9 +568,10 @@ namespace V5.API
         public DataTable getupdatejc(string proid, string prostock, string time)
         {
 
-            // Talks to SQL Server directly through SqlClient, independent of the configured OleDb
-            // connection string. The connection is never closed here.
-            string ConnectionString = "<SQL_CONNECTION_STRING>";
+            // Talks to SQL Server directly through SqlClient, on the "SQL" connection string of
+            // App.config, independent of the configured OleDb connection string. The connection
+            // is never closed here.
+            string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["SQL"].ConnectionString;
             SqlConnection myConnection = new SqlConnection(ConnectionString);
             myConnection.Open();
             SqlCommand myCommand = new SqlCommand();
@@ -605,7 +606,7 @@ namespace V5.API
         public DataTable getSP(string spname, string Query, string Query2)
         {
 
-            string ConnectionString = "<SQL_CONNECTION_STRING>";
+            string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["SQL"].ConnectionString;
             SqlConnection myConnection = new SqlConnection(ConnectionString);
             myConnection.Open();
             SqlCommand myCommand = new SqlCommand();
