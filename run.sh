@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-packages="mono-devel mariadb-server xvfb xauth fonts-wqy-microhei"
+packages="mono-devel mariadb-server xvfb fonts-wqy-microhei"
 if ! dpkg -s $packages >/dev/null 2>&1; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $packages
@@ -13,20 +13,38 @@ mariadb-admin ping >/dev/null 2>&1 || service mariadb start
 mariadb --default-character-set=utf8mb4 < db/schema.sql
 dotnet build V5.sln -nologo -v q -clp:ErrorsOnly
 
+# Where there is no display, Xvfb picks a free one and writes its number to fd 3 once it is ready;
+# its log is shown when it doesn't come up.
+display() {
+  [ -z "${DISPLAY:-}" ] || return 0
+  xdir=$(mktemp -d)
+  Xvfb -displayfd 3 -nolisten tcp -screen 0 1280x1024x24 3>"$xdir/display" >"$xdir/log" 2>&1 &
+  xvfb=$!
+  trap 'kill $xvfb 2>/dev/null; rm -rf "$xdir"' EXIT
+  for _ in $(seq 200); do
+    [ -s "$xdir/display" ] || ! kill -0 $xvfb 2>/dev/null && break
+    sleep 0.1
+  done
+  if [ ! -s "$xdir/display" ]; then
+    echo "Xvfb did not start:" >&2
+    cat "$xdir/log" >&2
+    exit 1
+  fi
+  export DISPLAY=":$(cat "$xdir/display")"
+}
+
 # The code joins paths with backslashes.
 export MONO_IOMAP=all
 case "${1:-}" in
   test)
-    xvfb-run -a mono tests/V5.Tests/bin/Debug/net48/V5.Tests.exe
+    display
+    mono tests/V5.Tests/bin/Debug/net48/V5.Tests.exe
     ;;
   start)
     shift
+    display
     cd src/V5/bin/Debug/net48
-    if [ -n "${DISPLAY:-}" ]; then
-      mono V5.exe "$@"
-    else
-      xvfb-run -a mono V5.exe "$@"
-    fi
+    mono V5.exe "$@"
     ;;
   *)
     echo "usage: bash run.sh test | bash run.sh start [SaleorderFrm]" >&2
