@@ -18,7 +18,7 @@ dotnet build V5.sln -nologo -v q -clp:ErrorsOnly
 display() {
   [ -z "${DISPLAY:-}" ] || return 0
   xdir=$(mktemp -d)
-  Xvfb -displayfd 3 -nolisten tcp -screen 0 1280x1024x24 3>"$xdir/display" >"$xdir/log" 2>&1 &
+  Xvfb -displayfd 3 -nolisten tcp -ac -screen 0 1280x1024x24 3>"$xdir/display" >"$xdir/log" 2>&1 &
   xvfb=$!
   trap 'kill $xvfb 2>/dev/null; rm -rf "$xdir"' EXIT
   for _ in $(seq 200); do
