@@ -13,10 +13,9 @@ mariadb-admin ping >/dev/null 2>&1 || service mariadb start
 mariadb --default-character-set=utf8mb4 < db/schema.sql
 dotnet build V5.sln -nologo -v q -clp:ErrorsOnly
 
-# Where there is no display, Xvfb picks a free one and writes its number to fd 3 once it is ready;
+# A display of the run's own: Xvfb picks a free number and writes it to fd 3 once it is ready;
 # its log is shown when it doesn't come up.
 display() {
-  [ -z "${DISPLAY:-}" ] || return 0
   xdir=$(mktemp -d)
   Xvfb -displayfd 3 -nolisten tcp -ac -screen 0 1280x1024x24 3>"$xdir/display" >"$xdir/log" 2>&1 &
   xvfb=$!
@@ -42,7 +41,7 @@ case "${1:-}" in
     ;;
   start)
     shift
-    display
+    [ -n "${DISPLAY:-}" ] || display
     cd src/V5/bin/Debug/net48
     mono V5.exe "$@"
     ;;
