@@ -1,6 +1,7 @@
 // Stand-in for the remote server that DataBaseConn.GetConnectionString asks when Config.Xml is not
 // in local ("SQL") mode. It hands out the connection string from its own config file
-// (RemotableObjects.exe.config) over .NET Remoting on tcp port 8080 as RemoteSystem.rem.
+// (RemotableObjects.exe.config) over .NET Remoting on tcp port 8080 as RemoteSystem.rem, and on
+// port 10001, where the udp stand-in channel (UdpClientChannel) hands on the udp:// route.
 using System;
 using System.Configuration;
 using System.Runtime.Remoting;
@@ -20,8 +21,9 @@ namespace RemotableObjects
         public static void Main()
         {
             ChannelServices.RegisterChannel(new TcpServerChannel(8080), false);
+            ChannelServices.RegisterChannel(new TcpServerChannel("udp", 10001), false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(MyRemotableObject), "RemoteSystem.rem", WellKnownObjectMode.Singleton);
-            Console.WriteLine("RemotableObjects: listening on tcp port 8080");
+            Console.WriteLine("RemotableObjects: listening on tcp ports 8080 and 10001");
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -86,6 +86,9 @@ namespace V5.Tests
                     string served = ConfigurationManager.OpenExeConfiguration(server).ConnectionStrings.ConnectionStrings["V5"].ConnectionString;
                     Assert.Equal(served, con.GetConnectionString());
                     Assert.Equal(served, con.GetConnectionStringRPT());
+                    Set(8, "1");
+                    Assert.Equal(served, con.GetConnectionString());
+                    Assert.Equal(served, con.GetConnectionStringRPT());
                 }
                 finally
                 {
@@ -95,10 +98,12 @@ namespace V5.Tests
         }
 
         [Fact]
-        public void GetIPGivesTheTcpUrlOfChild5()
+        public void GetIPGivesTheUrlOfChild5ForChild8()
         {
             Set(5, "dbhost");
             Assert.Equal("tcp://dbhost:8080/RemoteSystem.rem", con.GetIP());
+            Set(8, "1");
+            Assert.Equal("udp://dbhost:10001/RemoteSystem.rem", con.GetIP());
         }
     }
 }

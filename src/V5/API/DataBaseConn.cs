@@ -305,9 +305,8 @@ namespace V5.API
             
             try
             {
-                // This path is relative to the current drive root, not to StartupPath. A failure
-                // here falls back to the tcp URL.
-                System.Runtime.Remoting.RemotingConfiguration.Configure("\\RemotableObjects.dll.config", false);
+                // A failure here falls back to the tcp URL.
+                System.Runtime.Remoting.RemotingConfiguration.Configure(Application.StartupPath + "\\RemotableObjects.dll.config", false);
 
                 if (http == "1")
                 {
