@@ -110,11 +110,10 @@ namespace V5
 						// out of it.
 						if(e.ColumnIndex == 12 && dv_grid.Rows[e.RowIndex].Cells[12].IsInEditMode)//大米标准加工费
 						{
-							// These three values appear as divisors or ratios in the
-							// back-calculation, so a zero or negative quantity, or a zero rate,
-							// stops the edit before any cell changes. Other non-numeric input
-							// still throws into the catch.
-							if(decimal.Parse(nums)<=0||decimal.Parse(h_price_dm)==0||decimal.Parse(hshui_dm)==0)
+							// The quantity is a divisor in the back-calculation, so a zero or
+							// negative quantity, or a zero tax factor, stops the edit before any
+							// cell changes. Other non-numeric input still throws into the catch.
+							if(decimal.Parse(nums)<=0||decimal.Parse(hshui_dm)==0)
 								return;
 							// Dividing the entered cost by quantity × constant reverses the
 							// forward formula in the column 9 branch. Example: if the constant
@@ -125,7 +124,7 @@ namespace V5
 								.ToString(ResourceStrings.Get(1549604)+Login.s_pricexsw);
                             dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1549610)].Value = (decimal.Parse(h_cost_dm) * ((decimal.Parse(h_price_dm) * decimal.Parse(ResourceStrings.Get(1549634))) + 1))
 								.ToString(ResourceStrings.Get(1549646) + Login.s_pricexsw);
-                            dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1549652)].Value = (decimal.Parse(h_cost_dm) * (decimal.Parse(h_price_dm) * decimal.Parse(ResourceStrings.Get(1549682))))
+                            dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1549652)].Value = (decimal.Parse(h_cost_dm) * (decimal.Parse(h_price_dm) * decimal.Parse(ResourceStrings.Get(1549682))) * decimal.Parse(hshui_dm))
 								.ToString(ResourceStrings.Get(1549694) + Login.s_pricexsw);
                             dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1549700)].Value = (decimal.Parse(h_cost_dm) * ((decimal.Parse(h_price_dm) * decimal.Parse(ResourceStrings.Get(1549724))) + 1)* decimal.Parse(hshui_dm))
 								.ToString(ResourceStrings.Get(1549736) + Login.s_pricexsw);
@@ -136,7 +135,7 @@ namespace V5
 						// divided by hshui_dm before quantity is divided out.
 						if(e.ColumnIndex == 13 && dv_grid.Rows[e.RowIndex].Cells[13].IsInEditMode)//大米标准加工费利润
 						{
-							if(decimal.Parse(nums) <= 0 || decimal.Parse(h_price_dm) == 0 || decimal.Parse(hshui_dm) == 0)
+							if(decimal.Parse(nums) <= 0 || decimal.Parse(hshui_dm) == 0)
 								return;
                             dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1549742)].Value = (decimal.Parse(h_profit_dm) / (decimal.Parse(hshui_dm) * decimal.Parse(nums) * decimal.Parse(ResourceStrings.Get(1549768))))
 								.ToString(ResourceStrings.Get(1549780) + Login.s_pricexsw);
@@ -169,7 +168,7 @@ namespace V5
 						// not cover that factor itself being zero.
 						if(e.ColumnIndex == 15 && dv_grid.Rows[e.RowIndex].Cells[15].IsInEditMode)
 						{
-							if(decimal.Parse(nums) <= 0 || decimal.Parse(h_price_dm) == 0 || decimal.Parse(hshui_dm) == 0)
+							if(decimal.Parse(nums) <= 0 || decimal.Parse(hshui_dm) == 0)
 								return;
                             // The unit value equals the cost divided by markup factor × quantity ×
                             // constant.
@@ -220,7 +219,7 @@ namespace V5
 						// divides out hshui_dm, quantity and the markup factor together.
 						if(e.ColumnIndex == 17 && dv_grid.Rows[e.RowIndex].Cells[17].IsInEditMode)
 						{ 
-							if(decimal.Parse(nums) <= 0 || decimal.Parse(h_price_dm) == 0 || decimal.Parse(hshui_dm) == 0)
+							if(decimal.Parse(nums) <= 0 || decimal.Parse(hshui_dm) == 0)
 								return;
                             dv_grid.Rows[e.RowIndex].Cells[ResourceStrings.Get(1550568)].Value = (decimal.Parse(h_cost_cpkc) / (decimal.Parse(hshui_dm) * (decimal.Parse(nums) * decimal.Parse(ResourceStrings.Get(1550594)))
                                 * ((decimal.Parse(h_price_dm) * decimal.Parse(ResourceStrings.Get(1550606))) + 1)))

@@ -86,6 +86,8 @@ namespace V5
                 }
                 else
                 {
+                    // The entered amount is shared among the lines in proportion to their amounts.
+                    decimal total = this.dv_grid.Sum("item_money");
                     for (int i = 0; i < this.dv_grid.Rows.Count-1; i++)
                     {
                         string rebate = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882316)].Value as string) ? RM.ZZjUuhaX4(882368) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882342)].Value.ToString();//折扣
@@ -100,15 +102,16 @@ namespace V5
                         {
                             continue;
                         }
-                        // Every line is back-calculated from the same whole-order amount in
-                        // rebateFrm.money, divided by that line's own coefficient, rebate and tax
+                        // Every line is back-calculated from its share of the whole-order amount
+                        // in rebateFrm.money, divided by that line's own coefficient, rebate and tax
                         // factors.
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882556)].Value = (decimal.Parse(rebateFrm.money) / (decimal.Parse(coefficient) * (decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(882582))) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882594)) + decimal.Parse(RM.ZZjUuhaX4(882600))))).ToString(RM.ZZjUuhaX4(882606) + Login.s_pricexsw);//折扣标准价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882612)].Value = (decimal.Parse(rebateFrm.money) / (decimal.Parse(coefficient) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882638)) + decimal.Parse(RM.ZZjUuhaX4(882644))))).ToString(RM.ZZjUuhaX4(882650) + Login.s_pricexsw);//实际单价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882656)].Value = (decimal.Parse(rebateFrm.money) / decimal.Parse(coefficient)).ToString(RM.ZZjUuhaX4(882680) + Login.s_pricexsw);//实际对外报价金额
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882686)].Value = (decimal.Parse(rebateFrm.money) / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882712)) + decimal.Parse(RM.ZZjUuhaX4(882718)))).ToString(RM.ZZjUuhaX4(882724) + Login.s_pricexsw);//实际金额（不含税）
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882730)].Value = (decimal.Parse(rebateFrm.money) * decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882760)) / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882772)) + decimal.Parse(RM.ZZjUuhaX4(882778)))).ToString(RM.ZZjUuhaX4(882784) + Login.s_pricexsw);//实际金额（含税）
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882790)].Value = decimal.Parse(rebateFrm.money).ToString(RM.ZZjUuhaX4(882814) + Login.s_pricexsw);//折扣标准价                       
+                        decimal money = total == 0 ? 0 : decimal.Parse(rebateFrm.money) * Convert.ToDecimal(this.dv_grid.Rows[i].Cells["item_money"].Value) / total;
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882556)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(882582))) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882594)) + decimal.Parse(RM.ZZjUuhaX4(882600))))).ToString(RM.ZZjUuhaX4(882606) + Login.s_pricexsw);//折扣标准价
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882612)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882638)) + decimal.Parse(RM.ZZjUuhaX4(882644))))).ToString(RM.ZZjUuhaX4(882650) + Login.s_pricexsw);//实际单价
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882656)].Value = (money / decimal.Parse(coefficient)).ToString(RM.ZZjUuhaX4(882680) + Login.s_pricexsw);//实际对外报价金额
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882686)].Value = (money / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882712)) + decimal.Parse(RM.ZZjUuhaX4(882718)))).ToString(RM.ZZjUuhaX4(882724) + Login.s_pricexsw);//实际金额（不含税）
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882730)].Value = (money * decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882760)) / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882772)) + decimal.Parse(RM.ZZjUuhaX4(882778)))).ToString(RM.ZZjUuhaX4(882784) + Login.s_pricexsw);//实际金额（含税）
+                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882790)].Value = money.ToString(RM.ZZjUuhaX4(882814) + Login.s_pricexsw);//折扣标准价                       
                     }
                     // The total box shows the entered amount as typed; getsum is not called here.
                     this.txtmoney.Text = rebateFrm.money.ToString();
@@ -150,9 +153,10 @@ namespace V5
             {
                 return;
             }
-            string unitsl = this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.ZZjUuhaX4(883082)].Value.ToString();//换算成基本数量
-            // A row whose base quantity equals this fixed value is left unchanged.
-            if (unitsl.ToString() == RM.ZZjUuhaX4(883096))
+            string unitsl = Convert.ToString(this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.ZZjUuhaX4(883082)].Value);//换算成基本数量
+            // A row whose base quantity is empty (such as the new row) or equals this fixed value
+            // is left unchanged.
+            if (unitsl == "" || unitsl.ToString() == RM.ZZjUuhaX4(883096))
             {
                 return;
             }

@@ -142,9 +142,9 @@ namespace System.Data.OleDb
             return Inner.ExecuteScalar();
         }
 
-        public OleDbDataReader ExecuteReader()
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return new OleDbDataReader(Inner.ExecuteReader());
+            return new OleDbDataReader(Inner.ExecuteReader(behavior));
         }
     }
 

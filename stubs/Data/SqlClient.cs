@@ -21,6 +21,11 @@ namespace System.Data.SqlClient
         {
             Inner.Open();
         }
+
+        public void Close()
+        {
+            Inner.Close();
+        }
     }
 
     public sealed class SqlParameter
@@ -112,11 +117,6 @@ namespace System.Data.SqlClient
         }
 
         public SqlParameterCollection Parameters { get; private set; }
-
-        public int ExecuteNonQuery()
-        {
-            return Inner.ExecuteNonQuery();
-        }
     }
 
     public sealed class SqlDataAdapter

@@ -64,9 +64,11 @@ namespace V5.Tests
         }
 
         [Fact]
-        public void CheckConnectionIsFalseWithAWrongPassword()
+        public void CheckConnectionIsFalseWithAWrongPasswordOrWhenTheLookUpFails()
         {
             Set(14, Set(14, "").Replace("Password=v5pass", "Password=wrong"));
+            Assert.False(con.CheckConnection());
+            Set(13, "TCP");
             Assert.False(con.CheckConnection());
         }
 

@@ -359,10 +359,12 @@ namespace V5.API
         /// </summary>
         private void checkSQL()
         {
-            string str = GetConnectionString();
-            System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(str);
+            System.Data.OleDb.OleDbConnection con = null;
             try
             {
+                // A failed look-up or an unusable connection string counts as a failed check.
+                string str = GetConnectionString();
+                con = new System.Data.OleDb.OleDbConnection(str);
                 con.Open();
                 Return = true;
             }
@@ -372,7 +374,8 @@ namespace V5.API
             }
             finally
             {
-                con.Close();
+                if (con != null)
+                    con.Close();
                 // Set runs in finally, so the waiting caller wakes on success and on failure
                 // alike.
                 sleepSynchro.Set();
@@ -568,8 +571,7 @@ namespace V5.API
         {
 
             // Talks to SQL Server directly through SqlClient, on the "SQL" connection string of
-            // App.config, independent of the configured OleDb connection string. The connection
-            // is never closed here.
+            // App.config, independent of the configured OleDb connection string.
             string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["SQL"].ConnectionString;
             SqlConnection myConnection = new SqlConnection(ConnectionString);
             myConnection.Open();
@@ -584,10 +586,7 @@ namespace V5.API
             myCommand.Parameters["@proid"].Value = proid;
             myCommand.Parameters["@prostock"].Value = prostock;
             myCommand.Parameters["@time"].Value = time;
-            // ExecuteNonQuery runs the procedure once, and then Fill runs the same command again.
-            // The procedure therefore executes twice per call.
-            myCommand.ExecuteNonQuery();
-
+            // Fill runs the procedure once and reads the row it returns.
             SqlDataAdapter myda = new SqlDataAdapter(myCommand);
 
             DataTable datatable = new DataTable();
@@ -597,6 +596,7 @@ namespace V5.API
             myda.Fill(objDataset, "ccjc1");
             datatable = objDataset.Tables["ccjc1"];
             myCommand.Parameters.Clear();
+            myConnection.Close();
             return datatable;
         }
         /// <summary>
@@ -617,10 +617,7 @@ namespace V5.API
             myCommand.Parameters.Add(new SqlParameter("@查询2", SqlDbType.VarChar, 30));
             myCommand.Parameters["@查询1"].Value = Query;
             myCommand.Parameters["@查询2"].Value = Query2;
-            // As in getupdatejc, the procedure runs once here and again during Fill. The result
-            // table is named "footer".
-            myCommand.ExecuteNonQuery();
-
+            // As in getupdatejc, Fill runs the procedure once. The result table is named "footer".
             SqlDataAdapter myda = new SqlDataAdapter(myCommand);
 
             DataTable datatable = new DataTable();
@@ -628,6 +625,7 @@ namespace V5.API
             myda.Fill(objDataset, "footer");
             datatable = objDataset.Tables["footer"];
             myCommand.Parameters.Clear();
+            myConnection.Close();
             return datatable;
         }
 
@@ -646,8 +644,7 @@ namespace V5.API
                 {
                     comm.Connection = objConn;
                     // The query runs inside a transaction on the shared connection. Any error
-                    // rolls it back and is not rethrown, so callers cannot tell whether it
-                    // succeeded.
+                    // rolls it back and is rethrown to the caller.
                     comm.Transaction = objConn.BeginTransaction();
                     comm.CommandText = Query;
                     comm.ExecuteNonQuery();
@@ -657,6 +654,7 @@ namespace V5.API
                 catch (Exception)
                 {
                     comm.Transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
@@ -691,8 +689,8 @@ namespace V5.API
                     string _Query4 = Query4;
                     string _Query5 = Query5;
                     // Up to five statements share one transaction. A value is skipped when it has
-                    // a trimmed length of 1 or less. A null entry throws at ToString, and that
-                    // also rolls everything back silently.
+                    // a trimmed length of 1 or less. A failing statement or a null entry (it
+                    // throws at ToString) rolls everything back, and the error is rethrown.
                     string[] S = new string[] { _Query1, _Query2, _Query3, _Query4, _Query5 };
                     for (int i = 0; i < S.Length; i++)
                     {
@@ -709,6 +707,7 @@ namespace V5.API
                 catch (Exception)
                 {
                     comm.Transaction.Rollback();
+                    throw;
                 }
                 finally
                 {
@@ -777,24 +776,20 @@ namespace V5.API
         {
             try
             {
-                // The query runs only if the connection was not already open. Otherwise the
-                // previous reader stored in dr is returned. The finally block closes the
-                // connection, so the reader comes back with its connection already closed.
+                // The reader comes back with the shared connection open; closing the reader
+                // closes the connection.
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
-                    sqlComm = new System.Data.OleDb.OleDbCommand(strsql, objConn);
-                    dr = sqlComm.ExecuteReader();
                 }
+                sqlComm = new System.Data.OleDb.OleDbCommand(strsql, objConn);
+                dr = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
                 return dr;
             }
             catch (Exception)
             {
-                return null;
-            }
-            finally
-            {
                 objConn.Close();
+                return null;
             }
         }
         #endregion
@@ -807,11 +802,10 @@ namespace V5.API
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
-                    sqlComm = new System.Data.OleDb.OleDbCommand(strsql, objConn);
-                    // Null or DBNull scalars convert to 0. Errors also return 0. An already-open
-                    // connection returns the previous id without running strsql.
-                    id = Convert.ToInt32(sqlComm.ExecuteScalar());
                 }
+                sqlComm = new System.Data.OleDb.OleDbCommand(strsql, objConn);
+                // Null or DBNull scalars convert to 0. Errors also return 0.
+                id = Convert.ToInt32(sqlComm.ExecuteScalar());
                 return id;
             }
             catch (Exception)
