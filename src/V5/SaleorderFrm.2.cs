@@ -105,7 +105,7 @@ namespace V5
                         // Every line is back-calculated from its share of the whole-order amount
                         // in rebateFrm.money, divided by that line's own coefficient, rebate and tax
                         // factors.
-                        decimal money = total == 0 ? 0 : decimal.Parse(rebateFrm.money) * Convert.ToDecimal(this.dv_grid.Rows[i].Cells["item_money"].Value) / total;
+                        decimal money = total == 0 ? 0 : decimal.Parse(rebateFrm.money) * this.dv_grid.Number(i, "item_money") / total;
                         this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882556)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(882582))) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882594)) + decimal.Parse(RM.ZZjUuhaX4(882600))))).ToString(RM.ZZjUuhaX4(882606) + Login.s_pricexsw);//折扣标准价
                         this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882612)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882638)) + decimal.Parse(RM.ZZjUuhaX4(882644))))).ToString(RM.ZZjUuhaX4(882650) + Login.s_pricexsw);//实际单价
                         this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882656)].Value = (money / decimal.Parse(coefficient)).ToString(RM.ZZjUuhaX4(882680) + Login.s_pricexsw);//实际对外报价金额

@@ -18,15 +18,20 @@ namespace V5.API
         public decimal Sum(string columnName)
         {
             decimal sum = 0;
-            foreach (DataGridViewRow row in Rows)
+            for (int i = 0; i < Rows.Count; i++)
             {
-                object value = row.Cells[columnName].Value;
-                if (value != null && value.ToString() != "")
-                {
-                    sum += decimal.Parse(value.ToString());
-                }
+                sum += Number(i, columnName);
             }
             return sum;
+        }
+
+        /// <summary>
+        /// The number in a row's cell of the column; an empty cell counts as 0.
+        /// </summary>
+        public decimal Number(int rowIndex, string columnName)
+        {
+            object value = Rows[rowIndex].Cells[columnName].Value;
+            return value == null || value.ToString() == "" ? 0 : decimal.Parse(value.ToString());
         }
     }
 }
