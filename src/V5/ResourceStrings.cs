@@ -10,9 +10,4 @@ internal static class ResourceStrings
     {
         throw new MissingManifestResourceException("ResourceStrings: string " + id + " is not in this build.");
     }
-
-    public static string ZZjUuhaX4(int id)
-    {
-        return Get(id);
-    }
 }

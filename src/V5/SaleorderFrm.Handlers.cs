@@ -23,8 +23,8 @@ namespace V5
             }
             // A null cell value is replaced with a fixed default, so the check below can reject
             // the row without calling ToString on null.
-            string no = this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.ZZjUuhaX4(881690)].Value == null ? RM.ZZjUuhaX4(881722) : this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.ZZjUuhaX4(881706)].Value.ToString();
-            if (no == RM.ZZjUuhaX4(881728) || this.dv_grid.CurrentCell == null)
+            string no = this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.Get(881690)].Value == null ? RM.Get(881722) : this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.Get(881706)].Value.ToString();
+            if (no == RM.Get(881728) || this.dv_grid.CurrentCell == null)
             {
                 return;
             }
@@ -50,35 +50,35 @@ namespace V5
             DialogResult result = rebateFrm.ShowDialog();
             if (result == DialogResult.OK)
             {
-                if (rebateFrm.rebatesort == RM.ZZjUuhaX4(881734))
+                if (rebateFrm.rebatesort == RM.Get(881734))
                 {
                     // The entered rate is formatted once and the same text is reused for every
                     // line. This way the discount cell and every price derived from it use the
                     // same rounded value.
-                    string js = decimal.Parse(rebateFrm.rebate).ToString(RM.ZZjUuhaX4(881740));//折扣
+                    string js = decimal.Parse(rebateFrm.rebate).ToString(RM.Get(881740));//折扣
                     // The last grid row is always left out, so a row added after the last loop
                     // pass keeps its old prices.
                     for (int i = 0; i < this.dv_grid.Rows.Count-1; i++)
                     {
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881748)].Value = js;//折扣
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881774)].Value = RM.ZZjUuhaX4(881800) + js + RM.ZZjUuhaX4(881814);
+                        this.dv_grid.Rows[i].Cells[RM.Get(881748)].Value = js;//折扣
+                        this.dv_grid.Rows[i].Cells[RM.Get(881774)].Value = RM.Get(881800) + js + RM.Get(881814);
                         // The "as string" test treats any non-string cell value (for example a
                         // boxed decimal) the same as an empty one, so the fixed default is used
                         // instead of the cell's content. decimal.Parse throws FormatException if a
                         // cell holds text that is not a number.
-                        string he = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881820)].Value as string) ? RM.ZZjUuhaX4(881872) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881846)].Value.ToString();//税率
-                        string cost = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881882)].Value as string) ? RM.ZZjUuhaX4(881938) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881910)].Value.ToString();//报价
-                        string xishu = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881944)].Value as string) ? RM.ZZjUuhaX4(881996) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(881970)].Value.ToString();//系数
-                        string unitsl = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882002)].Value as string) ? RM.ZZjUuhaX4(882054) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882028)].Value.ToString();//换算成基本数量
+                        string he = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(881820)].Value as string) ? RM.Get(881872) : this.dv_grid.Rows[i].Cells[RM.Get(881846)].Value.ToString();//税率
+                        string cost = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(881882)].Value as string) ? RM.Get(881938) : this.dv_grid.Rows[i].Cells[RM.Get(881910)].Value.ToString();//报价
+                        string xishu = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(881944)].Value as string) ? RM.Get(881996) : this.dv_grid.Rows[i].Cells[RM.Get(881970)].Value.ToString();//系数
+                        string unitsl = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(882002)].Value as string) ? RM.Get(882054) : this.dv_grid.Rows[i].Cells[RM.Get(882028)].Value.ToString();//换算成基本数量
                        
                         // Each derived price is the base quantity times the rate, scaled by
                         // constants. The format string ends with Login.s_pricexsw, so the number
                         // of decimal places follows that setting for every price cell.
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882060)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.ZZjUuhaX4(882086))).ToString(RM.ZZjUuhaX4(882098)+Login.s_pricexsw);//折扣标准价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882104)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.ZZjUuhaX4(882130)) * decimal.Parse(xishu)).ToString(RM.ZZjUuhaX4(882142)+Login.s_pricexsw);//实际单价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882148)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.ZZjUuhaX4(882172)) * (decimal.Parse(cost) * decimal.Parse(RM.ZZjUuhaX4(882184)) + decimal.Parse(RM.ZZjUuhaX4(882190)))).ToString(RM.ZZjUuhaX4(882196)+Login.s_pricexsw);//实际对外报价金额
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882202)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.ZZjUuhaX4(882232)) * (decimal.Parse(cost) * decimal.Parse(RM.ZZjUuhaX4(882244))) * decimal.Parse(xishu)).ToString(RM.ZZjUuhaX4(882256)+Login.s_pricexsw);//实际金额（不含税）
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882262)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.ZZjUuhaX4(882286)) * (decimal.Parse(cost) * decimal.Parse(RM.ZZjUuhaX4(882298)) + decimal.Parse(RM.ZZjUuhaX4(882304))) * decimal.Parse(xishu)).ToString(RM.ZZjUuhaX4(882310)+Login.s_pricexsw);//实际金额（含税）
+                        this.dv_grid.Rows[i].Cells[RM.Get(882060)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.Get(882086))).ToString(RM.Get(882098)+Login.s_pricexsw);//折扣标准价
+                        this.dv_grid.Rows[i].Cells[RM.Get(882104)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.Get(882130)) * decimal.Parse(xishu)).ToString(RM.Get(882142)+Login.s_pricexsw);//实际单价
+                        this.dv_grid.Rows[i].Cells[RM.Get(882148)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.Get(882172)) * (decimal.Parse(cost) * decimal.Parse(RM.Get(882184)) + decimal.Parse(RM.Get(882190)))).ToString(RM.Get(882196)+Login.s_pricexsw);//实际对外报价金额
+                        this.dv_grid.Rows[i].Cells[RM.Get(882202)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.Get(882232)) * (decimal.Parse(cost) * decimal.Parse(RM.Get(882244))) * decimal.Parse(xishu)).ToString(RM.Get(882256)+Login.s_pricexsw);//实际金额（不含税）
+                        this.dv_grid.Rows[i].Cells[RM.Get(882262)].Value = (decimal.Parse(unitsl) * decimal.Parse(js) * decimal.Parse(RM.Get(882286)) * (decimal.Parse(cost) * decimal.Parse(RM.Get(882298)) + decimal.Parse(RM.Get(882304))) * decimal.Parse(xishu)).ToString(RM.Get(882310)+Login.s_pricexsw);//实际金额（含税）
                     }
                     // Totals are recalculated only in the rate branch; the amount branch writes
                     // the total box directly instead.
@@ -90,10 +90,10 @@ namespace V5
                     decimal total = this.dv_grid.Sum("item_money");
                     for (int i = 0; i < this.dv_grid.Rows.Count-1; i++)
                     {
-                        string rebate = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882316)].Value as string) ? RM.ZZjUuhaX4(882368) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882342)].Value.ToString();//折扣
-                        string taxrate = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882378)].Value as string) ? RM.ZZjUuhaX4(882434) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882406)].Value.ToString();//税率
-                        string coefficient = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882440)].Value as string) ? RM.ZZjUuhaX4(882492) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882466)].Value.ToString();//系数
-                        string qty = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882498)].Value as string) ? RM.ZZjUuhaX4(882550) : this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882524)].Value.ToString();//数量
+                        string rebate = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(882316)].Value as string) ? RM.Get(882368) : this.dv_grid.Rows[i].Cells[RM.Get(882342)].Value.ToString();//折扣
+                        string taxrate = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(882378)].Value as string) ? RM.Get(882434) : this.dv_grid.Rows[i].Cells[RM.Get(882406)].Value.ToString();//税率
+                        string coefficient = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(882440)].Value as string) ? RM.Get(882492) : this.dv_grid.Rows[i].Cells[RM.Get(882466)].Value.ToString();//系数
+                        string qty = string.IsNullOrEmpty(this.dv_grid.Rows[i].Cells[RM.Get(882498)].Value as string) ? RM.Get(882550) : this.dv_grid.Rows[i].Cells[RM.Get(882524)].Value.ToString();//数量
                         // Rebate, tax rate and coefficient are all divisors below. A line where
                         // any of them is zero (or the rebate is negative) is skipped rather than
                         // letting decimal division throw DivideByZeroException. Such lines keep
@@ -106,12 +106,12 @@ namespace V5
                         // in rebateFrm.money, divided by that line's own coefficient, rebate and tax
                         // factors.
                         decimal money = total == 0 ? 0 : decimal.Parse(rebateFrm.money) * this.dv_grid.Number(i, "item_money") / total;
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882556)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(882582))) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882594)) + decimal.Parse(RM.ZZjUuhaX4(882600))))).ToString(RM.ZZjUuhaX4(882606) + Login.s_pricexsw);//折扣标准价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882612)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882638)) + decimal.Parse(RM.ZZjUuhaX4(882644))))).ToString(RM.ZZjUuhaX4(882650) + Login.s_pricexsw);//实际单价
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882656)].Value = (money / decimal.Parse(coefficient)).ToString(RM.ZZjUuhaX4(882680) + Login.s_pricexsw);//实际对外报价金额
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882686)].Value = (money / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882712)) + decimal.Parse(RM.ZZjUuhaX4(882718)))).ToString(RM.ZZjUuhaX4(882724) + Login.s_pricexsw);//实际金额（不含税）
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882730)].Value = (money * decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882760)) / (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(882772)) + decimal.Parse(RM.ZZjUuhaX4(882778)))).ToString(RM.ZZjUuhaX4(882784) + Login.s_pricexsw);//实际金额（含税）
-                        this.dv_grid.Rows[i].Cells[RM.ZZjUuhaX4(882790)].Value = money.ToString(RM.ZZjUuhaX4(882814) + Login.s_pricexsw);//折扣标准价                       
+                        this.dv_grid.Rows[i].Cells[RM.Get(882556)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(rebate) * decimal.Parse(RM.Get(882582))) * (decimal.Parse(taxrate) * decimal.Parse(RM.Get(882594)) + decimal.Parse(RM.Get(882600))))).ToString(RM.Get(882606) + Login.s_pricexsw);//折扣标准价
+                        this.dv_grid.Rows[i].Cells[RM.Get(882612)].Value = (money / (decimal.Parse(coefficient) * (decimal.Parse(taxrate) * decimal.Parse(RM.Get(882638)) + decimal.Parse(RM.Get(882644))))).ToString(RM.Get(882650) + Login.s_pricexsw);//实际单价
+                        this.dv_grid.Rows[i].Cells[RM.Get(882656)].Value = (money / decimal.Parse(coefficient)).ToString(RM.Get(882680) + Login.s_pricexsw);//实际对外报价金额
+                        this.dv_grid.Rows[i].Cells[RM.Get(882686)].Value = (money / (decimal.Parse(taxrate) * decimal.Parse(RM.Get(882712)) + decimal.Parse(RM.Get(882718)))).ToString(RM.Get(882724) + Login.s_pricexsw);//实际金额（不含税）
+                        this.dv_grid.Rows[i].Cells[RM.Get(882730)].Value = (money * decimal.Parse(taxrate) * decimal.Parse(RM.Get(882760)) / (decimal.Parse(taxrate) * decimal.Parse(RM.Get(882772)) + decimal.Parse(RM.Get(882778)))).ToString(RM.Get(882784) + Login.s_pricexsw);//实际金额（含税）
+                        this.dv_grid.Rows[i].Cells[RM.Get(882790)].Value = money.ToString(RM.Get(882814) + Login.s_pricexsw);//折扣标准价                       
                     }
                     // The total box shows the entered amount as typed; getsum is not called here.
                     this.txtmoney.Text = rebateFrm.money.ToString();
@@ -133,13 +133,13 @@ namespace V5
             // A gift line gets fixed constant values in its price cells, formatted with the same
             // precision setting, and a marker value in the last cell. The totals are then
             // recalculated.
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(882820)].Value = decimal.Parse(RM.ZZjUuhaX4(882846)).ToString(RM.ZZjUuhaX4(882852)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(882858)].Value = decimal.Parse(RM.ZZjUuhaX4(882884)).ToString(RM.ZZjUuhaX4(882890)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(882896)].Value = decimal.Parse(RM.ZZjUuhaX4(882920)).ToString(RM.ZZjUuhaX4(882926)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(882932)].Value = decimal.Parse(RM.ZZjUuhaX4(882958)).ToString(RM.ZZjUuhaX4(882964)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(882970)].Value = decimal.Parse(RM.ZZjUuhaX4(883000)).ToString(RM.ZZjUuhaX4(883006)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883012)].Value = decimal.Parse(RM.ZZjUuhaX4(883036)).ToString(RM.ZZjUuhaX4(883042)+Login.s_pricexsw);
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883048)].Value = RM.ZZjUuhaX4(883074);
+            this.dv_grid.CurrentRow.Cells[RM.Get(882820)].Value = decimal.Parse(RM.Get(882846)).ToString(RM.Get(882852)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(882858)].Value = decimal.Parse(RM.Get(882884)).ToString(RM.Get(882890)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(882896)].Value = decimal.Parse(RM.Get(882920)).ToString(RM.Get(882926)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(882932)].Value = decimal.Parse(RM.Get(882958)).ToString(RM.Get(882964)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(882970)].Value = decimal.Parse(RM.Get(883000)).ToString(RM.Get(883006)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(883012)].Value = decimal.Parse(RM.Get(883036)).ToString(RM.Get(883042)+Login.s_pricexsw);
+            this.dv_grid.CurrentRow.Cells[RM.Get(883048)].Value = RM.Get(883074);
             getsum();
         }
        /// <summary>
@@ -153,30 +153,30 @@ namespace V5
             {
                 return;
             }
-            string unitsl = Convert.ToString(this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.ZZjUuhaX4(883082)].Value);//换算成基本数量
+            string unitsl = Convert.ToString(this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.Get(883082)].Value);//换算成基本数量
             // A row whose base quantity is empty (such as the new row) or equals this fixed value
             // is left unchanged.
-            if (unitsl == "" || unitsl.ToString() == RM.ZZjUuhaX4(883096))
+            if (unitsl == "" || unitsl.ToString() == RM.Get(883096))
             {
                 return;
             }
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883102)].Value = RM.ZZjUuhaX4(883128);
+            this.dv_grid.CurrentRow.Cells[RM.Get(883102)].Value = RM.Get(883128);
 
 
             // This assigns the form-level rebate field, not a local variable, so the value stays
             // after the handler returns.
-            rebate = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883138)].Value as string) ? RM.ZZjUuhaX4(883190) : this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883164)].Value.ToString();//折扣
-            string taxrate = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883200)].Value as string) ? RM.ZZjUuhaX4(883256) : this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883228)].Value.ToString();//税率
-            string coefficient = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883262)].Value as string) ? RM.ZZjUuhaX4(883314) : this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883288)].Value.ToString();//系数
-            string cost = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883320)].Value as string) ? RM.ZZjUuhaX4(883372) : this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883346)].Value.ToString();//报价反算
+            rebate = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.Get(883138)].Value as string) ? RM.Get(883190) : this.dv_grid.CurrentRow.Cells[RM.Get(883164)].Value.ToString();//折扣
+            string taxrate = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.Get(883200)].Value as string) ? RM.Get(883256) : this.dv_grid.CurrentRow.Cells[RM.Get(883228)].Value.ToString();//税率
+            string coefficient = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.Get(883262)].Value as string) ? RM.Get(883314) : this.dv_grid.CurrentRow.Cells[RM.Get(883288)].Value.ToString();//系数
+            string cost = string.IsNullOrEmpty(this.dv_grid.CurrentRow.Cells[RM.Get(883320)].Value as string) ? RM.Get(883372) : this.dv_grid.CurrentRow.Cells[RM.Get(883346)].Value.ToString();//报价反算
 
             // All recalculated prices use the current row's own base quantity, rebate, tax rate
             // and coefficient, with fixed defaults for empty cells.
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883428)].Value = (decimal.Parse(cost) * decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(883454)) * decimal.Parse(taxrate)).ToString(RM.ZZjUuhaX4(883460)+Login.s_pricexsw);//实际单价
+            this.dv_grid.CurrentRow.Cells[RM.Get(883428)].Value = (decimal.Parse(cost) * decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.Get(883454)) * decimal.Parse(taxrate)).ToString(RM.Get(883460)+Login.s_pricexsw);//实际单价
             
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883466)].Value = (decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(883490)) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(883502)) + decimal.Parse(RM.ZZjUuhaX4(883508)))).ToString(RM.ZZjUuhaX4(883514)+Login.s_pricexsw);//实际对外报价金额
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883520)].Value = (decimal.Parse(cost) * decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(883550)) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(883562))) * decimal.Parse(coefficient)).ToString(RM.ZZjUuhaX4(883574)+Login.s_pricexsw);//实际金额（不含税）
-            this.dv_grid.CurrentRow.Cells[RM.ZZjUuhaX4(883580)].Value = (decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.ZZjUuhaX4(883604)) * (decimal.Parse(taxrate) * decimal.Parse(RM.ZZjUuhaX4(883616)) + decimal.Parse(RM.ZZjUuhaX4(883622))) * decimal.Parse(cost)).ToString(RM.ZZjUuhaX4(883628)+Login.s_pricexsw);//实际金额（含税）
+            this.dv_grid.CurrentRow.Cells[RM.Get(883466)].Value = (decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.Get(883490)) * (decimal.Parse(taxrate) * decimal.Parse(RM.Get(883502)) + decimal.Parse(RM.Get(883508)))).ToString(RM.Get(883514)+Login.s_pricexsw);//实际对外报价金额
+            this.dv_grid.CurrentRow.Cells[RM.Get(883520)].Value = (decimal.Parse(cost) * decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.Get(883550)) * (decimal.Parse(taxrate) * decimal.Parse(RM.Get(883562))) * decimal.Parse(coefficient)).ToString(RM.Get(883574)+Login.s_pricexsw);//实际金额（不含税）
+            this.dv_grid.CurrentRow.Cells[RM.Get(883580)].Value = (decimal.Parse(unitsl) * decimal.Parse(rebate) * decimal.Parse(RM.Get(883604)) * (decimal.Parse(taxrate) * decimal.Parse(RM.Get(883616)) + decimal.Parse(RM.Get(883622))) * decimal.Parse(cost)).ToString(RM.Get(883628)+Login.s_pricexsw);//实际金额（含税）
             getsum();
         }
       
@@ -193,13 +193,13 @@ namespace V5
                 return;
             }
 
-            if (this.ddltransportsort.SelectedValue.ToString() == RM.ZZjUuhaX4(883634))
+            if (this.ddltransportsort.SelectedValue.ToString() == RM.Get(883634))
             {
                 // Only users whose Login.s_transort matches the required value may add a transport
                 // method; everyone else gets a message and the dialog is not opened.
-                if (Login.s_transort != RM.ZZjUuhaX4(883640))
+                if (Login.s_transort != RM.Get(883640))
                 {
-                    MessageBox.Show(RM.ZZjUuhaX4(883646));
+                    MessageBox.Show(RM.Get(883646));
                     return;
                 }
                 // Any exception from the dialog or the rebinding is reported in a message box
@@ -217,7 +217,7 @@ namespace V5
                 }
                 catch
                 {
-                    MessageBox.Show(RM.ZZjUuhaX4(883666));
+                    MessageBox.Show(RM.Get(883666));
                 }
             }
         }
@@ -231,13 +231,13 @@ namespace V5
                 return;
             }
 
-            if (this.ddlpaysort.SelectedValue.ToString() == RM.ZZjUuhaX4(883684))
+            if (this.ddlpaysort.SelectedValue.ToString() == RM.Get(883684))
             {
                 // Adding a payment method is limited by Login.s_paysort in the same way as
                 // transport methods.
-                if (Login.s_paysort != RM.ZZjUuhaX4(883690))
+                if (Login.s_paysort != RM.Get(883690))
                 {
-                    MessageBox.Show(RM.ZZjUuhaX4(883696));
+                    MessageBox.Show(RM.Get(883696));
                     return;
                 }
                 try
@@ -254,7 +254,7 @@ namespace V5
                 }
                 catch
                 {
-                    MessageBox.Show(RM.ZZjUuhaX4(883716));
+                    MessageBox.Show(RM.Get(883716));
                 }
             }
         }
@@ -266,7 +266,7 @@ namespace V5
             this.txtshtime.Format = DateTimePickerFormat.Short;
             if (this.txtshtime.Value.ToString() == "")
             {
-                this.txtshtime.Value = Convert.ToDateTime(DateTime.Now.ToString(RM.ZZjUuhaX4(883734)));
+                this.txtshtime.Value = Convert.ToDateTime(DateTime.Now.ToString(RM.Get(883734)));
             }
         }
       
@@ -274,9 +274,9 @@ namespace V5
         {
             // The formatted date is checked against reg2. A mismatch only shows a warning; the
             // chosen value is kept.
-            if (!reg2.IsMatch(this.txtshtime.Value.ToString(RM.ZZjUuhaX4(883758))))
+            if (!reg2.IsMatch(this.txtshtime.Value.ToString(RM.Get(883758))))
             {
-                MessageBox.Show(RM.ZZjUuhaX4(883782));
+                MessageBox.Show(RM.Get(883782));
             }
         }
 
@@ -289,7 +289,7 @@ namespace V5
                 {
                     return;
                 }
-                if (dv_grid.Columns[e.ColumnIndex].Name == RM.ZZjUuhaX4(883810))
+                if (dv_grid.Columns[e.ColumnIndex].Name == RM.Get(883810))
                 {
                     // The rectangle comes from the grid's current cell, not from the clicked cell
                     // in e. Passing false returns the full cell area even when the cell is partly
@@ -329,7 +329,7 @@ namespace V5
                     this.dv_pro.Visible = false;
                 }
 
-                if (dv_grid.Columns[e.ColumnIndex].Name == RM.ZZjUuhaX4(883830))
+                if (dv_grid.Columns[e.ColumnIndex].Name == RM.Get(883830))
                 {
                     // The unit list is sized to the cell and uses the cell rectangle as is,
                     // without adding the grid's Location.
