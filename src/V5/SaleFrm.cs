@@ -9,17 +9,16 @@ namespace V5
         /// <summary>
         /// Raised by OnRefreshData.
         /// </summary>
-        public event EventHandler ax;
+        public event EventHandler refreshHandler;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OnRefreshData()
         {
             // Null means no listener is registered, so nothing is raised and no refresh happens.
-            bool flag = ax == null;
-            if (!flag)
+            if (refreshHandler != null)
             {
                 // Listeners receive this form as sender and carry no event data.
-                ax.Invoke(this, EventArgs.Empty);
+                refreshHandler.Invoke(this, EventArgs.Empty);
             }
         }
     }

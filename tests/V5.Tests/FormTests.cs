@@ -143,7 +143,7 @@ namespace V5.Tests
                 buy.OnRefreshData();
                 sale.OnRefreshData();
                 buy.refreshHandler += (sender, e) => senders.Add(sender);
-                sale.ax += (sender, e) => senders.Add(sender);
+                sale.refreshHandler += (sender, e) => senders.Add(sender);
                 buy.OnRefreshData();
                 sale.OnRefreshData();
                 Assert.Equal(new object[] { buy, sale }, senders);
