@@ -22,10 +22,6 @@ namespace V5
 		private System.Windows.Forms.ToolStripMenuItem sm_delall;
 		private ComponentFactory.Krypton.Toolkit.KryptonPanel kryptonPanel3;
 		private ComponentFactory.Krypton.Toolkit.KryptonTextBox txtstaffname;
-		/// <summary>
-		/// Fully qualified because the Excel interop namespace also declares a Button type, so the
-		/// short name would be ambiguous.
-		/// </summary>
 		private System.Windows.Forms.Button btn_selectstaff;
 		private ComponentFactory.Krypton.Toolkit.KryptonCheckBox cb;
 		private ComponentFactory.Krypton.Toolkit.KryptonTextBox txtmademan;
@@ -147,10 +143,6 @@ namespace V5
 		/// removes that access.
 		/// </summary>
 		protected System.Data.OleDb.OleDbConnection objConn;
-		/// <summary>
-		/// Written with its full namespace because the Excel interop namespace imported above also
-		/// declares a DataTable. A bare name would not compile while both usings remain.
-		/// </summary>
 		private System.Data.DataTable dt;
 		public System.Windows.Forms.DataGridViewTextBoxEditingControl dgvTxt;
 		private long CountLen;
@@ -174,9 +166,6 @@ namespace V5
 		private decimal ymoneys;
 		private decimal repaymoney;
 		private DataBaseConn con;
-		/// <summary>
-		/// Fully qualified for the same DataTable clash with the Excel interop namespace.
-		/// </summary>
 		private System.Data.DataTable dt2;
 		private System.Data.DataTable dt1;
 		private System.Data.DataSet ds1;
