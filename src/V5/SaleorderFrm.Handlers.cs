@@ -28,10 +28,8 @@ namespace V5
             {
                 return;
             }
-            // The row index is turned into text and parsed back, so this removes exactly the
-            // current row; getsum then recalculates the totals without it.
-            string nos = Convert.ToString(this.dv_grid.CurrentCell.RowIndex);
-            this.dv_grid.Rows.Remove(this.dv_grid.Rows[int.Parse(nos)]);
+            // This removes the current row; getsum then recalculates the totals without it.
+            this.dv_grid.Rows.Remove(this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex]);
             getsum();
         }
        /// <summary>
@@ -114,7 +112,7 @@ namespace V5
                         this.dv_grid.Rows[i].Cells[RM.Get(882790)].Value = money.ToString(RM.Get(882814) + Login.s_pricexsw);//折扣标准价                       
                     }
                     // The total box shows the entered amount as typed; getsum is not called here.
-                    this.txtmoney.Text = rebateFrm.money.ToString();
+                    this.txtmoney.Text = rebateFrm.money;
                 }
             }
         }
@@ -156,7 +154,7 @@ namespace V5
             string unitsl = Convert.ToString(this.dv_grid.Rows[this.dv_grid.CurrentCell.RowIndex].Cells[RM.Get(883082)].Value);//换算成基本数量
             // A row whose base quantity is empty (such as the new row) or equals this fixed value
             // is left unchanged.
-            if (unitsl == "" || unitsl.ToString() == RM.Get(883096))
+            if (unitsl == "" || unitsl == RM.Get(883096))
             {
                 return;
             }
