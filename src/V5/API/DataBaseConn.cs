@@ -501,22 +501,22 @@ namespace V5.API
         {
             try
             {
-                DataSet objDatatable;
-                objDatatable = new DataSet();
+                DataSet objDataset;
+                objDataset = new DataSet();
                 if (objConn.State != ConnectionState.Open)
                 {
                     OpenConnection();
 
                     objDA.SelectCommand.CommandText = Query;
-                    objDA.Fill(objDatatable);
+                    objDA.Fill(objDataset);
                 }
                 else
                 {
 
                     objDA.SelectCommand.CommandText = Query;
-                    objDA.Fill(objDatatable);
+                    objDA.Fill(objDataset);
                 }
-                return objDatatable;
+                return objDataset;
             }
             catch (Exception err)
             {
