@@ -683,15 +683,10 @@ namespace V5.API
                 {
                     comm.Connection = objConn;
                     comm.Transaction = objConn.BeginTransaction();
-                    string _Query1 = Query1;
-                    string _Query2 = Query2;
-                    string _Query3 = Query3;
-                    string _Query4 = Query4;
-                    string _Query5 = Query5;
                     // Up to five statements share one transaction. A value is skipped when it has
                     // a trimmed length of 1 or less. A failing statement or a null entry (it
                     // throws at ToString) rolls everything back, and the error is rethrown.
-                    string[] S = new string[] { _Query1, _Query2, _Query3, _Query4, _Query5 };
+                    string[] S = new string[] { Query1, Query2, Query3, Query4, Query5 };
                     for (int i = 0; i < S.Length; i++)
                     {
                         string ss = S[i].ToString();
