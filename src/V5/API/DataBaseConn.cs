@@ -96,34 +96,34 @@ namespace V5.API
             // Takes the text after the last '/'. When the value has no '/', LastIndexOf returns
             // -1, so pcip is the whole string. For example, "host:9000/x" gives "x", which differs
             // from the input.
-            string pcip = xn.InnerText.ToString().Substring(xn.InnerText.ToString().LastIndexOf("/") + 1);
+            string pcip = xn.InnerText.Substring(xn.InnerText.LastIndexOf("/") + 1);
             string tcpserver = "";
-            if (pcip != xn.InnerText.ToString())
+            if (pcip != xn.InnerText)
             {
-                tcpserver = "tcp://" + xn.InnerText.ToString() + "/RemoteSystem.rem";//服务器IP
+                tcpserver = "tcp://" + xn.InnerText + "/RemoteSystem.rem";//服务器IP
             }
             else
             {
-                tcpserver = "tcp://" + xn.InnerText.ToString() + ":8080/RemoteSystem.rem";//服务器IP
+                tcpserver = "tcp://" + xn.InnerText + ":8080/RemoteSystem.rem";//服务器IP
             }
 
-            string udpserver = "udp://" + xn.InnerText.ToString() + ":10001/RemoteSystem.rem";//服务器IP
+            string udpserver = "udp://" + xn.InnerText + ":10001/RemoteSystem.rem";//服务器IP
 
             xn = xnl.Item(8);
-            string http = xn.InnerText.ToString();
+            string http = xn.InnerText;
             xn = xnl.Item(13);
-            string remoteend = xn.InnerText.ToString();
+            string remoteend = xn.InnerText;
             xn = xnl.Item(14);
             // A value starting with "//" and longer than 10 characters is treated as an encrypted
             // password. The two leading slashes are removed before decrypting. Any other value is
             // used as the full connection string.
-            if (xn.InnerText.ToString().Length > 10 && xn.InnerText.ToString().Substring(0, 2) == "//")
+            if (xn.InnerText.Length > 10 && xn.InnerText.Substring(0, 2) == "//")
             {
-                consql = "Password=" + DESDecrypt.Decrypt(xn.InnerText.ToString().Remove(0, 2), "<DES_KEY>") + ";Persist Security Info=True;User ID=dbuser";
+                consql = "Password=" + DESDecrypt.Decrypt(xn.InnerText.Remove(0, 2), "<DES_KEY>") + ";Persist Security Info=True;User ID=dbuser";
             }
             else
             {
-                consql = xn.InnerText.ToString();
+                consql = xn.InnerText;
             }
 
             // Child 13 chooses the source. "SQL" uses the local value from child 14, and anything
@@ -201,30 +201,30 @@ namespace V5.API
             XmlNode xn = null;
             xn = xnl.Item(5);
 
-            string pcip = xn.InnerText.ToString().Substring(xn.InnerText.ToString().LastIndexOf("/") + 1);
+            string pcip = xn.InnerText.Substring(xn.InnerText.LastIndexOf("/") + 1);
             string tcpserver = "";
-            if (pcip != xn.InnerText.ToString())
+            if (pcip != xn.InnerText)
             {
-                tcpserver = "tcp://" + xn.InnerText.ToString() + "/RemoteSystem.rem";//服务器IP
+                tcpserver = "tcp://" + xn.InnerText + "/RemoteSystem.rem";//服务器IP
             }
             else {
-                tcpserver = "tcp://" + xn.InnerText.ToString() + ":8080/RemoteSystem.rem";//服务器IP
+                tcpserver = "tcp://" + xn.InnerText + ":8080/RemoteSystem.rem";//服务器IP
             }
 
-            string udpserver = "udp://" + xn.InnerText.ToString() + ":10001/RemoteSystem.rem";//服务器IP
+            string udpserver = "udp://" + xn.InnerText + ":10001/RemoteSystem.rem";//服务器IP
 
             xn = xnl.Item(8);
-            string http = xn.InnerText.ToString();
+            string http = xn.InnerText;
             xn = xnl.Item(13);
-            string remoteend = xn.InnerText.ToString();
+            string remoteend = xn.InnerText;
             xn = xnl.Item(14);
-            if (xn.InnerText.ToString().Length > 10 && xn.InnerText.ToString().Substring(0, 2) == "//")
+            if (xn.InnerText.Length > 10 && xn.InnerText.Substring(0, 2) == "//")
             {
-                consql = "Password=" + DESDecrypt.Decrypt(xn.InnerText.ToString().Remove(0, 2), "<DES_KEY>") + ";Persist Security Info=True;User ID=dbuser";
+                consql = "Password=" + DESDecrypt.Decrypt(xn.InnerText.Remove(0, 2), "<DES_KEY>") + ";Persist Security Info=True;User ID=dbuser";
             }
             else
             {
-                consql = xn.InnerText.ToString();
+                consql = xn.InnerText;
             }
 
             if (remoteend == "SQL")
@@ -297,11 +297,11 @@ namespace V5.API
             XmlNode xn = null;
             xn = xnl.Item(5);
 
-            string tcpserver = "tcp://" + xn.InnerText.ToString() + ":8080/RemoteSystem.rem";//服务器IP
-            string udpserver = "udp://" + xn.InnerText.ToString() + ":10001/RemoteSystem.rem";//服务器IP
+            string tcpserver = "tcp://" + xn.InnerText + ":8080/RemoteSystem.rem";//服务器IP
+            string udpserver = "udp://" + xn.InnerText + ":10001/RemoteSystem.rem";//服务器IP
 
             xn = xnl.Item(8);
-            string http = xn.InnerText.ToString();
+            string http = xn.InnerText;
             
             try
             {
