@@ -138,10 +138,6 @@ namespace V5
 		private KryptonComboBox ddlmb;
 		private Regex reg2;
 		private EventHandler aw;
-		/// <summary>
-		/// Protected, so subclasses of this form can reach the connection. Narrowing it to private
-		/// removes that access.
-		/// </summary>
 		protected System.Data.OleDb.OleDbConnection objConn;
 		private System.Data.DataTable dt;
 		public System.Windows.Forms.DataGridViewTextBoxEditingControl dgvTxt;
@@ -158,10 +154,6 @@ namespace V5
 		private string yycode;
 		private string itempro;
 		private string itemamount;
-		/// <summary>
-		/// decimal keeps money amounts as exact base-10 values, so a sum such as 0.1 + 0.2 gives
-		/// exactly 0.3 rather than a binary rounding error.
-		/// </summary>
 		private decimal moneys;
 		private decimal ymoneys;
 		private decimal repaymoney;
@@ -426,26 +418,13 @@ namespace V5
 			this.PerformLayout();
 		}
 
-		/// <summary>
-		/// NoInlining stops the JIT from inlining this method, so it always runs as its own frame
-		/// and shows up under its own name in stack traces.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			// Dispose(false) comes from the finalizer, when other managed objects may already be
-			// finalized, so the container is disposed only on an explicit Dispose. components
-			// stays null when the designer added nothing that needs a container, which is why it
-			// is checked.
 			if (disposing && (components != null))
 			{
-				// Disposing the container also disposes every component the designer registered in
-				// it, such as menus and the print document.
 				components.Dispose();
 			}
-			// Always runs, even when disposing is false, so the base form can release its window
-			// handle and controls. Moving it above the container cleanup would dispose the form
-			// before its components.
 			base.Dispose(disposing);
 		}
 	}
